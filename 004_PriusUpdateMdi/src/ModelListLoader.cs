@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using ts_dll;
+using TextUtility = ToolSupport;
 
 namespace PriusUpdate.Mdi
 {
@@ -65,7 +65,7 @@ namespace PriusUpdate.Mdi
                 // Searching resumes one past the previous match position, so each "PCF-" entry up
                 // to a line feed is collected once, in file order, until no further match is
                 // found.
-                sub = TextUtility.TS_Get_SubString(mdii.strData, "PCF-", "\n", sub.iSI + 1, true, bShowMessage);    //次のモデル名へ移動
+                sub = TextUtility.TS_Get_SubString(mdii.strData, "PCF-", "\n", sub.Index + 1, true, bShowMessage);    //次のモデル名へ移動
             }
             // Without any model name there is nothing to match against the series file, so the
             // series delimiter is left empty.
@@ -110,7 +110,7 @@ namespace PriusUpdate.Mdi
         {
             TextUtility.string_int result = new TextUtility.string_int();
             result.strSI = "";
-            result.iSI = 0;
+            result.Index = 0;
 
             string strURL = Ts_Get_URL_1stServer(bShowMessage);
             string strURL2 = null;
@@ -127,29 +127,29 @@ namespace PriusUpdate.Mdi
                         strMtdID = Ts_Get_URL_IDInfoList(web, strMtdModelList, mdii, bShowMessage);
                         if (strMtdID != null)
                         {
-                            // iSI reports how many lookup steps succeeded: 0 means no server URL
+                            // Index reports how many lookup steps succeeded: 0 means no server URL
                             // in the local file, 1 means the second server failed, 2 the model
                             // list, 3 the ID entry, and 4 means all four steps succeeded.
-                            result.iSI = 4;
+                            result.Index = 4;
                         }
                         else
                         {
-                            result.iSI = 3;
+                            result.Index = 3;
                         }
                     }
                     else
                     {
-                        result.iSI = 2;
+                        result.Index = 2;
                     }
                 }
                 else
                 {
-                    result.iSI = 1;
+                    result.Index = 1;
                 }
             }
             else
             {
-                result.iSI = 0;
+                result.Index = 0;
             }
 
             //これで完了。

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+// The programs read the current folder and the test host's own folder, so tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Where the programs' Windows paths point on this host, and their private members.
+/// "C:\...\x" is a file with backslashes in the current folder; "exe folder\x" is beside the test
+/// host's folder.
+/// </summary>
+static class Host
+{
+    public const string Install = @"C:\Program Files\Draviria\PriusUpdate\";
+    public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+    public static string ExeDir { get { return Path.GetDirectoryName(Application.ExecutablePath); } }
+
+    public static string Beside(string name) { return ExeDir + "\\" + name; }
+
+    public static string Scratch()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        Environment.CurrentDirectory = dir;
+        return dir;
+    }
+
+    public static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+
+    public static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+    public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
+}
