@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,18 +10,21 @@ public class CenterTests
     /// <summary>Creates and loads the Center as Program does, in a scratch current folder.</summary>
     internal static PriusUpdateCenter.PriusUpdateCenter Load(string icsetting)
     {
-        Host.Scratch();
+        // The single-instance mutex of an earlier test's Center is let go first.
+        Mutex mutex = (Mutex)typeof(PriusUpdateCenter.PriusUpdateCenter).GetField("m_mutex", Host.Any).GetValue(null);
+        if (mutex != null) mutex.Close();
         if (icsetting != null) File.WriteAllText(Host.Install + "icsetting.dat", icsetting, Encoding.GetEncoding("shift_jis"));
         PriusUpdateCenter.PriusUpdateCenter center = new PriusUpdateCenter.PriusUpdateCenter();
         center.Show();
         return center;
     }
 
-    internal static Timer Timer(Form center, string name) { return Host.Get<Timer>(center, name); }
+    internal static System.Windows.Forms.Timer Timer(Form center, string name) { return Host.Get<System.Windows.Forms.Timer>(center, name); }
 
     [Fact]
     public void StartWithoutSettingsRunsOnlyTheBootTimer()
     {
+        Host.Scratch();
         using (var center = Load(null))
         {
             Assert.True(Timer(center, "timer_Boot").Enabled);
@@ -30,10 +35,55 @@ public class CenterTests
     [Fact]
     public void StartWithIntervalSettingRunsTheIntervalTimer()
     {
+        Host.Scratch();
         using (var center = Load("<intervalconnect>true</intervalconnect><intervaltime>2時間</intervaltime>"))
         {
             Assert.True(Timer(center, "timer_AutoMessageShow").Enabled);
             Assert.Equal(7200000, Timer(center, "timer_AutoMessageShow").Interval);
         }
+    }
+}
+
+public class CenterInfoTests
+{
+    /// <summary>
+    /// Runs one of the Center's information checks in the test host's folder, where the Center
+    /// runs PriusUpdate.exe, with the model in the PC's model file and the pages served.
+    /// </summary>
+    static string Check(string model, bool serverUp, string handler)
+    {
+        Environment.CurrentDirectory = Host.ExeDir;
+        string[] files = { @"C:\mdiscrih.dat", Host.Install + "pup_modellist.dat", Host.Install + "pup_serverurl.dat", Host.Install + "pup_infocount.dat" };
+        try
+        {
+            using (new BesideHost("PriusUpdate.exe"))
+            using (Pages pages = new Pages("<PCF-A>\n10001\n</PCF-A>"))
+            using (var center = CenterTests.Load(null))
+            {
+                PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", serverUp ? pages.Url + "server.txt" : "http://127.0.0.1:" + Pages.FreePort() + "/server.txt");
+                Host.Click(center, handler);
+                return Host.Get<TextBox>(center, "textBox1").Text;
+            }
+        }
+        finally
+        {
+            foreach (string file in files) File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void UserCheckShowsTheInformationText()
+    {
+        Assert.Equal("お使いのモデルのアップデート情報が 1 件あります。クリックすると Prius アップデートを起動します。",
+            Check("PCF-A", true, "ToolStripMenuItem_CheckUpdate_Click"));
+    }
+
+    [Theory]
+    [InlineData("PCF-A", false, "ToolStripMenuItem_CheckUpdate_Click", "d_strMessage_InternetConnect_Error")]
+    [InlineData("PCF-A", false, "timer_AutoMessageShow_Tick", null)]
+    [InlineData("PCF-B", true, "ToolStripMenuItem_CheckUpdate_Click", "d_strMessage_GettingInfoNum_None")]
+    public void ChecksWithoutInformationShowTheirMessage(string model, bool serverUp, string handler, string message)
+    {
+        Assert.Equal(message == null ? "" : Host.Text(message), Check(model, serverUp, handler));
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,4 +34,39 @@ static class Host
     public static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
     public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
+
+    /// <summary>A string of the Center's resources.</summary>
+    public static string Text(string name)
+    {
+        return new System.Resources.ResourceManager("PriusUpdateCenter.Properties.Resources", typeof(PriusUpdateCenter.PriusUpdateCenter).Assembly).GetString(name);
+    }
+}
+
+/// <summary>
+/// Puts programs of the tests' folder where the Center runs them: Mono checks "exe folder/x" and
+/// runs "exe folder\x" from the exe folder's parent, where it also looks for the libraries.
+/// </summary>
+sealed class BesideHost : IDisposable
+{
+    readonly List<string> placed = new List<string>();
+
+    public BesideHost(params string[] programs)
+    {
+        string parent = Path.GetDirectoryName(Host.ExeDir);
+        foreach (string name in programs)
+        {
+            Place(name, Path.Combine(Host.ExeDir, name));
+            Place(name, Host.Beside(name));
+        }
+        Place("ts_dll.dll", Path.Combine(parent, "ts_dll.dll"));
+        Place("pu_mdi.dll", Path.Combine(parent, "pu_mdi.dll"));
+    }
+
+    void Place(string name, string path)
+    {
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), path, true);
+        placed.Add(path);
+    }
+
+    public void Dispose() { foreach (string path in placed) File.Delete(path); }
 }
