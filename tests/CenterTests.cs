@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,11 +14,15 @@ public class CenterTests
         // The single-instance mutex of an earlier test's Center is let go first.
         Mutex mutex = (Mutex)typeof(PriusUpdateCenter.PriusUpdateCenter).GetField("m_mutex", Host.Any).GetValue(null);
         if (mutex != null) mutex.Close();
-        if (icsetting != null) File.WriteAllText(Host.Install + "icsetting.dat", icsetting, Encoding.GetEncoding("shift_jis"));
+        if (icsetting != null) WriteIcsetting(icsetting);
         PriusUpdateCenter.PriusUpdateCenter center = new PriusUpdateCenter.PriusUpdateCenter();
         center.Show();
         return center;
     }
+
+    internal static void WriteIcsetting(string text) { File.WriteAllText(Host.Install + "icsetting.dat", text, Encoding.GetEncoding("shift_jis")); }
+
+    internal static string Shown(Form center) { return Host.Get<TextBox>(center, "textBox1").Text; }
 
     internal static System.Windows.Forms.Timer Timer(Form center, string name) { return Host.Get<System.Windows.Forms.Timer>(center, name); }
 
@@ -32,14 +37,21 @@ public class CenterTests
         }
     }
 
-    [Fact]
-    public void StartWithIntervalSettingRunsTheIntervalTimer()
+    /// <summary>The interval rules, as the Center reads icsetting.dat at its start; where the code falls back, one week.</summary>
+    [Theory]
+    [InlineData("<intervaltime>30分</intervaltime>", 1800000)]
+    [InlineData("<intervaltime>2時間</intervaltime>", 7200000)]
+    [InlineData("<intervaltime>3日</intervaltime>", 259200000)]
+    [InlineData("<intervaltime>1週間</intervaltime>", 604800000)]
+    [InlineData("<intervaltime>5</intervaltime>", 604800000)]
+    [InlineData("", 604800000)]
+    public void StartWithIntervalSettingRunsTheIntervalTimer(string intervaltime, int interval)
     {
         Host.Scratch();
-        using (var center = Load("<intervalconnect>true</intervalconnect><intervaltime>2時間</intervaltime>"))
+        using (var center = Load("<intervalconnect>true</intervalconnect>" + intervaltime))
         {
             Assert.True(Timer(center, "timer_AutoMessageShow").Enabled);
-            Assert.Equal(7200000, Timer(center, "timer_AutoMessageShow").Interval);
+            Assert.Equal(interval, Timer(center, "timer_AutoMessageShow").Interval);
         }
     }
 }
@@ -50,7 +62,7 @@ public class CenterInfoTests
     /// Runs one of the Center's information checks in the test host's folder, where the Center
     /// runs PriusUpdate.exe, with the model in the PC's model file and the pages served.
     /// </summary>
-    static string Check(string model, bool serverUp, string handler)
+    static string Check(string model, bool serverUp, string handler, Action<Form> then = null)
     {
         Environment.CurrentDirectory = Host.ExeDir;
         string[] files = { @"C:\mdiscrih.dat", Host.Install + "pup_modellist.dat", Host.Install + "pup_serverurl.dat", Host.Install + "pup_infocount.dat" };
@@ -62,7 +74,9 @@ public class CenterInfoTests
             {
                 PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", serverUp ? pages.Url + "server.txt" : "http://127.0.0.1:" + Pages.FreePort() + "/server.txt");
                 Host.Click(center, handler);
-                return Host.Get<TextBox>(center, "textBox1").Text;
+                string shown = CenterTests.Shown(center);
+                if (then != null) then(center);
+                return shown;
             }
         }
         finally
@@ -76,6 +90,18 @@ public class CenterInfoTests
     {
         Assert.Equal("お使いのモデルのアップデート情報が 1 件あります。クリックすると Prius アップデートを起動します。",
             Check("PCF-A", true, "ToolStripMenuItem_CheckUpdate_Click"));
+    }
+
+    [Fact]
+    public void ClickOnTheInformationTextOpensPriusUpdate()
+    {
+        Check("PCF-A", true, "ToolStripMenuItem_CheckUpdate_Click", center =>
+        {
+            Task<bool> opened = Host.EndOnceRunning("PriusUpdate.exe", null);
+            Host.Click(center, "textBox1_Click");
+            Assert.True(opened.Result);
+            Assert.False(center.Visible);
+        });
     }
 
     [Theory]

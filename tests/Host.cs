@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 // The programs read the current folder and the test host's own folder, so tests run one at a time.
@@ -34,6 +37,36 @@ static class Host
     public static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
     public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
+
+    /// <summary>
+    /// Waits for a program of that name to run, then does what its user would and closes it;
+    /// tells whether it ran within 20 s.
+    /// </summary>
+    public static Task<bool> EndOnceRunning(string name, Action user)
+    {
+        return Task.Run(() =>
+        {
+            for (int i = 0; i < 200; i++, Thread.Sleep(100))
+            {
+                foreach (string proc in Directory.GetDirectories("/proc"))
+                {
+                    int pid;
+                    if (!int.TryParse(Path.GetFileName(proc), out pid)) continue;
+                    try
+                    {
+                        if (!File.ReadAllText(proc + "/cmdline").Contains(name)) continue;
+                        if (user != null) user();
+                        Process.GetProcessById(pid).Kill();
+                        return true;
+                    }
+                    catch (IOException)
+                    {
+                    }
+                }
+            }
+            return false;
+        });
+    }
 
     /// <summary>A string of the Center's resources.</summary>
     public static string Text(string name)
