@@ -26,6 +26,30 @@ public class CenterMenuTests
         }
     }
 
+    [Fact]
+    public void ModelCheckWithoutPriusUpdateShowsTheError()
+    {
+        Host.Scratch();
+        using (var center = CenterTests.Load(null))
+        {
+            Host.Click(center, "ToolStripMenuItem_Model_Click");
+            Assert.Equal(Host.Text("d_strMessage_GettingMoelName_Error"), CenterTests.Shown(center));
+        }
+    }
+
+    [Fact]
+    public void DetailsRunsPriusUpdateWithTheAdminArgument()
+    {
+        Host.Scratch();
+        using (new BesideHost("PriusUpdate.exe"))
+        using (var center = CenterTests.Load(null))
+        {
+            Task<bool> opened = Host.EndOnceRunning("PriusUpdate.exe\0/admin", null);
+            Host.Click(center, "ToolStripMenuItem_Main_Click");
+            Assert.True(opened.Result);
+        }
+    }
+
     [Theory]
     [InlineData("<intervalconnect>false</intervalconnect>", "<intervalconnect>true</intervalconnect><intervaltime>30分</intervaltime>", true)]
     [InlineData("<intervalconnect>true</intervalconnect><intervaltime>30分</intervaltime>", "<intervalconnect>false</intervalconnect>", false)]

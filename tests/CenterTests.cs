@@ -65,7 +65,7 @@ public class CenterInfoTests
     static string Check(string model, bool serverUp, string handler, Action<Form> then = null)
     {
         Environment.CurrentDirectory = Host.ExeDir;
-        string[] files = { @"C:\mdiscrih.dat", Host.Install + "pup_modellist.dat", Host.Install + "pup_serverurl.dat", Host.Install + "pup_infocount.dat" };
+        string[] files = { @"C:\mdiscrih.dat", Host.Install + "pup_modellist.dat", Host.Install + "pup_serverurl.dat", Host.Install + "pup_infocount.dat", Host.Install + "pup_modelinfo.dat" };
         try
         {
             using (new BesideHost("PriusUpdate.exe"))
@@ -90,6 +90,12 @@ public class CenterInfoTests
     {
         Assert.Equal("お使いのモデルのアップデート情報が 1 件あります。クリックすると Prius アップデートを起動します。",
             Check("PCF-A", true, "ToolStripMenuItem_CheckUpdate_Click"));
+    }
+
+    [Fact]
+    public void ModelCheckShowsTheModelNames()
+    {
+        Assert.Equal("お使いのモデル：PCF-A", Check("PCF-A", true, "ToolStripMenuItem_Model_Click"));
     }
 
     [Fact]
