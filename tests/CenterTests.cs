@@ -8,7 +8,7 @@ using Xunit;
 
 public class CenterTests
 {
-    /// <summary>Creates and loads the Center as Program does, in a scratch current folder.</summary>
+    /// <summary>Creates and loads the Center as Program does, in the current folder.</summary>
     internal static PriusUpdateCenter.PriusUpdateCenter Load(string icsetting)
     {
         // The single-instance mutex of an earlier test's Center is let go first.
@@ -72,7 +72,7 @@ public class CenterInfoTests
             using (Pages pages = new Pages("<PCF-A>\n10001\n</PCF-A>"))
             using (var center = CenterTests.Load(null))
             {
-                PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", serverUp ? pages.Url + "server.txt" : "http://127.0.0.1:" + Pages.FreePort() + "/server.txt");
+                PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", pages.Server(serverUp));
                 Host.Click(center, handler);
                 string shown = CenterTests.Shown(center);
                 if (then != null) then(center);

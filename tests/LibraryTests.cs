@@ -43,7 +43,7 @@ public class ModelListLoaderTests
         Host.Scratch();
         using (Pages pages = new Pages("<PCF-A>\n10001\n10002\n</PCF-A>"))
         {
-            PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", server == "up" ? pages.Url + "server.txt" : "http://127.0.0.1:" + Pages.FreePort() + "/server.txt");
+            PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", pages.Server(server == "up"));
             if (server == "no server file") File.Delete(Host.Install + "pup_serverurl.dat");
             ToolSupport.string_int result = ModelListLoader.Ts_Get_URL_InfoList(new WebClient(), ModelListLoader.Ts_Get_ModelName_From_MDISCRIH(false), false);
             Assert.Equal(steps, result.Index);

@@ -22,6 +22,9 @@ sealed class Pages : IDisposable
 
     public readonly string Url = "http://127.0.0.1:" + FreePort() + "/";
 
+    /// <summary>The address page's URL; when the server is down, the same page on a port where nothing listens.</summary>
+    public string Server(bool up) { return (up ? Url : "http://127.0.0.1:" + FreePort() + "/") + "server.txt"; }
+
     /// <summary>Serves server.txt, which points at list.txt, which points the V series at ids.txt.</summary>
     public Pages(string ids)
     {

@@ -51,7 +51,7 @@ public class PriusUpdateTests
         Host.Scratch();
         using (Pages pages = new Pages("<PCF-A>\n10001\n10002\n\n10003\n</PCF-A>"))
         {
-            Lay("MDISCRIH\r\n" + model + "\r\n", serverUp ? pages.Url + "server.txt" : "http://127.0.0.1:" + Pages.FreePort() + "/server.txt");
+            Lay("MDISCRIH\r\n" + model + "\r\n", pages.Server(serverUp));
             Assert.StartsWith(expected, Run("/infonum", "pup_infocount.dat"));
         }
     }
