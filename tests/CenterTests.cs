@@ -44,6 +44,8 @@ public class CenterTests
     [InlineData("<intervaltime>3日</intervaltime>", 259200000)]
     [InlineData("<intervaltime>1週間</intervaltime>", 604800000)]
     [InlineData("<intervaltime>5</intervaltime>", 604800000)]
+    [InlineData("<intervaltime>0分</intervaltime>", 604800000)]
+    [InlineData("<intervaltime>4週間</intervaltime>", 604800000)]
     [InlineData("", 604800000)]
     public void StartWithIntervalSettingRunsTheIntervalTimer(string intervaltime, int interval)
     {
@@ -52,6 +54,28 @@ public class CenterTests
         {
             Assert.True(Timer(center, "timer_AutoMessageShow").Enabled);
             Assert.Equal(interval, Timer(center, "timer_AutoMessageShow").Interval);
+        }
+    }
+
+    /// <summary>The recorder's and the updater's mutexes stay free for their owners once the Center has checked them.</summary>
+    [Theory]
+    [InlineData("TS_InfoStatus_Check_Navistation_NotRecording", @"Global\PRIUSEPG_REC_MUTEX_NAME")]
+    [InlineData("TS_InfoStatus_Check_PriusUpdate_NotRunning", @"Global\PriusUpdate")]
+    public void ChecksLeaveTheMutexFree(string check, string name)
+    {
+        Host.Scratch();
+        using (var center = Load(null))
+        {
+            Assert.True((bool)Host.Call(center, check));
+            Assert.True(Task.Run(() =>
+            {
+                using (Mutex mutex = new Mutex(false, name))
+                {
+                    bool taken = mutex.WaitOne(0, false);
+                    if (taken) mutex.ReleaseMutex();
+                    return taken;
+                }
+            }).Result);
         }
     }
 }

@@ -317,8 +317,11 @@ namespace PriusUpdateCenter
             // 使用終了
             notifyIcon1.Dispose();
 
-            // ミューテックスを解放する
-            m_mutex.Close();
+            // ミューテックスを解放する（作成に失敗した場合は無い）
+            if (m_mutex != null)
+            {
+                m_mutex.Close();
+            }
 
             // WindowsFormを終了する
             Application.Exit();
@@ -572,7 +575,8 @@ namespace PriusUpdateCenter
 
             // The default and the fallback in the catch are 604,800,000 ms, one week, the same
             // value the designer gives the timer. A string with no known unit keeps this default.
-            // A null string throws at IndexOf and so also ends up as one week.
+            // A null string throws at IndexOf, and a time too long for an int throws, so these also
+            // end up as one week; so does a time that is not a whole number above 0.
             try
             {
                 //------------------------
@@ -604,25 +608,25 @@ namespace PriusUpdateCenter
                         // 数値に変換した時間から、ミリ秒に変換する．
                         if (i == 0)
                         {
-                            // The products are plain int arithmetic. They fit only up to 35791
+                            // The products are checked int arithmetic. They fit only up to 35791
                             // minutes, 596 hours, 24 days or 3 weeks; for example, 3 weeks is
-                            // 1,814,400,000 ms and 4 weeks would pass 2,147,483,647.
-                            iIntervalTime = iTime * 60 * 1000;   // 分
+                            // 1,814,400,000 ms, and 4 weeks would pass 2,147,483,647 and throw.
+                            iIntervalTime = checked(iTime * 60 * 1000);   // 分
                             break;
                         }
                         else if (i == 1)
                         {
-                            iIntervalTime = iTime * 60 * 60 * 1000; // 時間
+                            iIntervalTime = checked(iTime * 60 * 60 * 1000); // 時間
                             break;
                         }
                         else if (i == 2)
                         {
-                            iIntervalTime = iTime * 60 * 60 * 24 * 1000; // 日
+                            iIntervalTime = checked(iTime * 60 * 60 * 24 * 1000); // 日
                             break;
                         }
                         else if (i == 3)
                         {
-                            iIntervalTime = iTime * 60 * 60 * 24 * 7 * 1000; // 週間
+                            iIntervalTime = checked(iTime * 60 * 60 * 24 * 7 * 1000); // 週間
                             break;
                         }
                     }
@@ -632,6 +636,12 @@ namespace PriusUpdateCenter
             catch
             {
                 // エラーが出ていた場合は 一週間間隔タイマーを付ける．
+                iIntervalTime = 60 * 60 * 24 * 7 * 1000;    // 週間
+            }
+
+            // ０以下の時間（数字でない場合は -1）の場合も 一週間間隔タイマーを付ける．
+            if (iIntervalTime <= 0)
+            {
                 iIntervalTime = 60 * 60 * 24 * 7 * 1000;    // 週間
             }
 
@@ -911,7 +921,7 @@ namespace PriusUpdateCenter
                         {
                             //「含める」場合
                             iSubStringTopPos = iStartSting;
-                            iSubStringLength = iEndSting - iSubStringTopPos - strEnd.Length;
+                            iSubStringLength = iEndSting - iSubStringTopPos;
                         }
 
                         result.strSI = strText.Substring(iSubStringTopPos
@@ -1518,6 +1528,11 @@ namespace PriusUpdateCenter
                     // すでにナビ録画ミューテックスが取得されている場合
                     bResult = false;
                 }
+                else
+                {
+                    // 取得したミューテックスを手放す
+                    mutexNavi.ReleaseMutex();
+                }
 
                 // ミューテックスを解放
                 mutexNavi.Close();
@@ -1579,6 +1594,11 @@ namespace PriusUpdateCenter
                 {
                     // すでに Prius アップデートのミューテックスが取得されている場合
                     bResult = false;
+                }
+                else
+                {
+                    // 取得したミューテックスを手放す
+                    mutexPrius.ReleaseMutex();
                 }
 
                 // ミューテックスを解放
