@@ -34,6 +34,7 @@ public class ModelListLoaderTests
     /// <summary>Index counts the lookup steps that succeeded; with all four, strSI is the model's ID entry.</summary>
     [Theory]
     [InlineData("PCF-A", "up", 4, "\n10001\n10002\n")]
+    [InlineData("PCF-A", "local file", 4, "\n10001\n10002\n")]
     [InlineData("PCF-A", "no server file", 0, null)]
     [InlineData("PCF-A", "down", 1, null)]
     [InlineData("PCF-C", "up", 2, null)]
@@ -44,6 +45,12 @@ public class ModelListLoaderTests
         using (Pages pages = new Pages("<PCF-A>\n10001\n10002\n</PCF-A>"))
         {
             PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", pages.Server(server == "up"));
+            if (server == "local file")
+            {
+                // An address that the web client can't open but that names a file on the PC: the file is read instead.
+                File.WriteAllText(Host.Install + "server%41.txt", "<server>" + pages.Url + "list.txt</server>");
+                PriusUpdateTests.Lay(null, Host.Install + "server%41.txt");
+            }
             if (server == "no server file") File.Delete(Host.Install + "pup_serverurl.dat");
             ToolSupport.string_int result = ModelListLoader.Ts_Get_URL_InfoList(new WebClient(), ModelListLoader.Ts_Get_ModelName_From_MDISCRIH(false), false);
             Assert.Equal(steps, result.Index);

@@ -196,7 +196,8 @@ namespace PriusUpdate.Mdi
                 else if (System.IO.File.Exists(strURL))
                 {
                     //サーバに接続できず、ファイルがPC上に存在するなら、そこから情報を取ってくる。
-                    strResult = TextUtility.TS_Read_File(strURL, false, bShowMessage);
+                    strWebData = TextUtility.TS_Read_File(strURL, false, bShowMessage);
+                    strResult = TextUtility.TS_Get_SubString(strWebData, m_strDelimiter_Server, TextUtility.TS_Get_EndDelimiter(m_strDelimiter_Server, true), 0, false, bShowMessage).strSI;
                 }
             }
             catch
