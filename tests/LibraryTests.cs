@@ -73,6 +73,12 @@ public class ToolSupportTests
     }
 
     [Fact]
+    public void WriteOnAFullDiskFails()
+    {
+        Assert.False(ToolSupport.TS_Write_File("<autoconnect>true</autoconnect>", "/dev/full", true, false, false));
+    }
+
+    [Fact]
     public void ShiftJisFilesKeepJapanese()
     {
         string path = Path.Combine(Host.Scratch(), "sjis.dat");
@@ -86,8 +92,7 @@ public class ToolSupportTests
         ToolSupport.string_int without = ToolSupport.TS_Get_SubString("ab<a>xy</a>", "<a>", "</a>", 0, false, false);
         Assert.Equal("xy", without.strSI);
         Assert.Equal(2, without.Index);
-        // With the start string, the character before the end string is dropped: the CR of a CR LF line.
-        Assert.Equal("PCF-A", ToolSupport.TS_Get_SubString("x\r\nPCF-A\r\n", "PCF-", "\n", 0, true, false).strSI);
+        Assert.Equal("<a>xy", ToolSupport.TS_Get_SubString("ab<a>xy</a>", "<a>", "</a>", 0, true, false).strSI);
         Assert.Null(ToolSupport.TS_Get_SubString("<a>xy", "<a>", "</a>", 0, false, false).strSI);
         Assert.Equal(-1, ToolSupport.TS_Get_SubString("<a></a>", "<a>", "</a>", 0, false, false).Index);
         Assert.Equal("</a></b>", ToolSupport.TS_Get_EndDelimiter("<a><b>", false));
@@ -110,6 +115,7 @@ public class ToolSupportTests
         Assert.Equal(".txt", paths.strFileExt);
     }
 
+    /// <summary>A value that the key lacks reads as null.</summary>
     [Fact]
     public void RegistryReadsTheCurrentUsersValue()
     {
@@ -117,13 +123,17 @@ public class ToolSupportTests
         {
             key.SetValue("Start Page", "http://127.0.0.1/");
         }
+        Registry.LocalMachine.CreateSubKey(@"Software\PriusUpdateTests").Close();
         try
         {
             Assert.Equal("http://127.0.0.1/", ToolSupport.TS_Get_Registry_HKCU_String(@"Software\PriusUpdateTests", "Start Page", false));
+            Assert.Null(ToolSupport.TS_Get_Registry_HKCU_String(@"Software\PriusUpdateTests", "Home Page", false));
+            Assert.Null(ToolSupport.TS_Get_Registry_HKLM_String(@"Software\PriusUpdateTests", "Home Page", false));
         }
         finally
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\PriusUpdateTests");
+            Registry.LocalMachine.DeleteSubKeyTree(@"Software\PriusUpdateTests");
         }
     }
 

@@ -58,14 +58,14 @@ namespace PriusUpdate.Mdi
 
             //車種情報解析（複数取得）
             TextUtility.string_int sub;
-            sub = TextUtility.TS_Get_SubString(mdii.strData, "PCF-", "\n", 0, true, bShowMessage);
+            sub = TextUtility.TS_Get_SubString(mdii.strData, "PCF-", "\r\n", 0, true, bShowMessage);
             while(sub.strSI != null)
             {
                 mdii.alist_ModelName.Add(sub.strSI);                    //モデル名格納
                 // Searching resumes one past the previous match position, so each "PCF-" entry up
-                // to a line feed is collected once, in file order, until no further match is
+                // to a line end (CR LF) is collected once, in file order, until no further match is
                 // found.
-                sub = TextUtility.TS_Get_SubString(mdii.strData, "PCF-", "\n", sub.Index + 1, true, bShowMessage);    //次のモデル名へ移動
+                sub = TextUtility.TS_Get_SubString(mdii.strData, "PCF-", "\r\n", sub.Index + 1, true, bShowMessage);    //次のモデル名へ移動
             }
             // Without any model name there is nothing to match against the series file, so the
             // series delimiter is left empty.

@@ -126,7 +126,7 @@ public class ToolSupport
 
 			if( rkCU != null )
 			{
-				strText = rkCU.GetValue( strEntryName ).ToString();
+				strText = rkCU.GetValue( strEntryName )?.ToString();
 				rkCU.Close();
 			}
 
@@ -199,7 +199,7 @@ public class ToolSupport
 
 			if( rkLM != null )
 			{
-				strText = rkLM.GetValue( strEntryName ).ToString();
+				strText = rkLM.GetValue( strEntryName )?.ToString();
 				rkLM.Close();
 			}
 
@@ -266,6 +266,7 @@ public class ToolSupport
 	{
 		bool bPut = true;
 		string strError = null;
+		System.IO.FileStream fs = null;
 
 		try
 		{
@@ -285,7 +286,6 @@ public class ToolSupport
 			}
 
 			//新規ファイルを作成or継ぎ足す
-			System.IO.FileStream fs;
 			if( ! bAddWrite )
 			{
 				fs = System.IO.File.Create( strPath );
@@ -354,8 +354,26 @@ public class ToolSupport
 			strError += "[comment]:[path]の形式が無効です。\r\n";
 			strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
 		}
+		catch( System.UnauthorizedAccessException e )
+		{
+			strError  = "■System.UnauthorizedAccessException\r\n";
+			strError += "[comment]:呼び出し元に、必要なアクセス許可がありません。\r\n";
+			strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
+		}
+		catch( System.IO.IOException e )
+		{
+			strError  = "■System.IO.IOException\r\n";
+			strError += "[comment]:I/O エラーが発生しました。\r\n";
+			strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
+		}
 		finally
 		{
+			//失敗した場合も閉じる
+			if( fs != null )
+			{
+				fs.Close();
+			}
+
 			//メッセージボックス表示する場合
 			if( (bShowMessage) && (strError != "") )
 			{
@@ -386,6 +404,7 @@ public class ToolSupport
 	{
 		bool bPut = true;
 		string strError = null;
+		System.IO.FileStream fs = null;
 
 		try
 		{
@@ -393,7 +412,6 @@ public class ToolSupport
 			byte[] sjisData = System.Text.Encoding.GetEncoding( "shift_jis" ).GetBytes( strText );
 
 			//新規ファイルを作成or継ぎ足す
-			System.IO.FileStream fs;
 			if( ! bAddWrite )
 			{
 				fs = System.IO.File.Create( strPath );
@@ -462,8 +480,26 @@ public class ToolSupport
 			strError += "[comment]:[path]の形式が無効です。\r\n";
 			strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
 		}
+		catch( System.UnauthorizedAccessException e )
+		{
+			strError  = "■System.UnauthorizedAccessException\r\n";
+			strError += "[comment]:呼び出し元に、必要なアクセス許可がありません。\r\n";
+			strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
+		}
+		catch( System.IO.IOException e )
+		{
+			strError  = "■System.IO.IOException\r\n";
+			strError += "[comment]:I/O エラーが発生しました。\r\n";
+			strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
+		}
 		finally
 		{
+			//失敗した場合も閉じる
+			if( fs != null )
+			{
+				fs.Close();
+			}
+
 			//メッセージボックス表示する場合
 			if( (bShowMessage) && (strError != "") )
 			{
@@ -493,10 +529,11 @@ public class ToolSupport
 	{
 		string strText  = null;
 		string strError = null;
+		StreamReader sr = null;
 
 		try
 		{
-			StreamReader sr = new System.IO.StreamReader( strPath, System.Text.Encoding.UTF8 );
+			sr = new System.IO.StreamReader( strPath, System.Text.Encoding.UTF8 );
 
 			if( sr != null )
 			{
@@ -579,6 +616,12 @@ public class ToolSupport
 		}
 		finally
 		{
+			//失敗した場合も閉じる
+			if( sr != null )
+			{
+				sr.Close();
+			}
+
 			//メッセージボックス表示する場合
 			if( (bShowMessage) && (strError != "") )
 			{
@@ -599,10 +642,11 @@ public class ToolSupport
 	{
 		string strText  = null;
 		string strError = null;
+		StreamReader sr = null;
 
 		try
 		{
-			StreamReader sr = new System.IO.StreamReader( strPath, System.Text.Encoding.GetEncoding( "shift_jis" ) );
+			sr = new System.IO.StreamReader( strPath, System.Text.Encoding.GetEncoding( "shift_jis" ) );
 
 			if( sr != null )
 			{
@@ -670,6 +714,12 @@ public class ToolSupport
 		}
 		finally
 		{
+			//失敗した場合も閉じる
+			if( sr != null )
+			{
+				sr.Close();
+			}
+
 			//メッセージボックス表示する場合
 			if( (bShowMessage) && (strError != "") )
 			{
@@ -786,7 +836,7 @@ public class ToolSupport
 					else
 					{
 						iS = iStart;
-						iL = iEnd - iS - strEnd.Length;
+						iL = iEnd - iS;
 					}
 					si.strSI = strText.Substring( iS, iL );
 				}
@@ -992,9 +1042,10 @@ public class ToolSupport
 				strError += "[comment]:URI が無効です。またはデータのダウンロード中にエラーが発生しました。\r\n";
 				strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
 			}
-			catch
+			catch( System.Exception e )
 			{
-				//do nothing
+				strError  = "■" + e.GetType().ToString() + "\r\n";
+				strError += "[Message]:" + e.Message + "\r\n[Source]:" + e.Source;
 			}
 			finally
 			{
