@@ -446,6 +446,10 @@ namespace prius_update_update
                 // The process name is matched without path or extension. Every instance, across
                 // all sessions this process can see, counts.
                 Process[] ps = Process.GetProcessesByName(strName);
+                foreach (Process p in ps)
+                {
+                    p.Dispose();
+                }
                 if (ps.Length > 0)
                 {
                     return true;
@@ -472,6 +476,7 @@ namespace prius_update_update
                 foreach (Process p in Process.GetProcessesByName(strProcess))
                 {
                     p.CloseMainWindow();
+                    p.Dispose();
                 }
             }
             catch
@@ -499,6 +504,7 @@ namespace prius_update_update
                 foreach (Process p in Process.GetProcessesByName(strProcess))
                 {
                     p.Kill();
+                    p.Dispose();
                 }
             }
             catch
