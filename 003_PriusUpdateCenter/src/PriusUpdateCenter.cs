@@ -1136,11 +1136,10 @@ namespace PriusUpdateCenter
         {
             // ファイルの読み込み
             string strText = "";
+            StreamReader sr = null;
 
             try
             {
-                StreamReader sr;
-
                 if (bShiftJIS)
                 {
                     sr = new StreamReader(strPath, Encoding.GetEncoding("shift_jis"));
@@ -1179,6 +1178,14 @@ namespace PriusUpdateCenter
             {
                 // エラーメッセージを入れる
                 strText = "";
+            }
+            finally
+            {
+                // 失敗した場合も閉じる
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
 
             return strText;
