@@ -44,13 +44,14 @@ public class ModelListLoaderTests
         Host.Scratch();
         using (Pages pages = new Pages("<PCF-A>\n10001\n10002\n</PCF-A>"))
         {
-            PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", pages.Server(server == "up"));
+            string address = pages.Server(server == "up");
             if (server == "local file")
             {
                 // An address that the web client can't open but that names a file on the PC: the file is read instead.
-                File.WriteAllText(Host.Install + "server%41.txt", "<server>" + pages.Url + "list.txt</server>");
-                PriusUpdateTests.Lay(null, Host.Install + "server%41.txt");
+                address = Host.Install + "server%41.txt";
+                File.WriteAllText(address, "<server>" + pages.Url + "list.txt</server>");
             }
+            PriusUpdateTests.Lay("MDISCRIH\r\n" + model + "\r\n", address);
             if (server == "no server file") File.Delete(Host.Install + "pup_serverurl.dat");
             ToolSupport.string_int result = ModelListLoader.Ts_Get_URL_InfoList(new WebClient(), ModelListLoader.Ts_Get_ModelName_From_MDISCRIH(false), false);
             Assert.Equal(steps, result.Index);
